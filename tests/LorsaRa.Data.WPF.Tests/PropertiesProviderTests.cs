@@ -1,16 +1,14 @@
-using System;
 using System.ComponentModel;
 using System.Linq;
-using LorsaRa.Common;
 using LorsaRa.Common.PropertyDefinitions;
 using Xunit;
 
 namespace LorsaRa.Data.WPF.Tests
 {
     /// <summary>
-    /// The property provider's filter, and the null check that picks the default loading template.
+    /// The property provider gives the properties that pass its filter.
     /// </summary>
-    public class CommonTests
+    public class PropertiesProviderTests
     {
         class Item
         {
@@ -36,14 +34,6 @@ namespace LorsaRa.Data.WPF.Tests
             var names = new FilteredAvailablePropertiesProvider<Item>().Properties.Select(p => p.Name).OrderBy(n => n);
             Assert.Equal(new[] { "Other", "Shown" }, names);
             Assert.Equal(new[] { "Shown" }, new ShownOnlyProvider().Properties.Select(p => p.Name));
-        }
-
-        [Fact]
-        public void IsNullTakesNullAndDBNull()
-        {
-            Assert.True(TypeHelper.IsNull(null));
-            Assert.True(TypeHelper.IsNull(DBNull.Value));
-            Assert.False(TypeHelper.IsNull(""));
         }
     }
 }
