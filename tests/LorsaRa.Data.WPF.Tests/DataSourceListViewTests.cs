@@ -10,6 +10,9 @@ namespace LorsaRa.Data.WPF.Tests
     /// </summary>
     public class DataSourceListViewTests
     {
+        /// <summary>
+        /// A writable source in memory; Available stands for IsAvailableForWriting.
+        /// </summary>
         class MemorySource : IDataSourceWritable
         {
             public List<object> Items = new List<object>();
@@ -31,6 +34,9 @@ namespace LorsaRa.Data.WPF.Tests
             }
         }
 
+        /// <summary>
+        /// A source that is not IDataSourceWritable.
+        /// </summary>
         class ReadOnlySource : IDataSource
         {
         }

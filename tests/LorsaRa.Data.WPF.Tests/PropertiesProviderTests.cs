@@ -10,6 +10,9 @@ namespace LorsaRa.Data.WPF.Tests
     /// </summary>
     public class PropertiesProviderTests
     {
+        /// <summary>
+        /// A type with one property that is not browsable.
+        /// </summary>
         class Item
         {
             public string Shown { get { return null; } }
@@ -20,6 +23,9 @@ namespace LorsaRa.Data.WPF.Tests
             public string Other { get { return null; } }
         }
 
+        /// <summary>
+        /// Narrows the default filter to the property Shown.
+        /// </summary>
         class ShownOnlyProvider : FilteredAvailablePropertiesProvider<Item>
         {
             protected override bool Filter(PropertyDescriptor property)
