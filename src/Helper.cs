@@ -72,6 +72,8 @@ namespace LorsaRa.Data.WPF
                 return;
 
             UI.WPF.Helper.ShowLoadingTaskWindow<W>(t, TypeHelper.IsNull(windowContentTemplate) ? DefaultLoadingTemplate : windowContentTemplate, actionName);
+            // Wait rethrows any failure of the work wrapped in an AggregateException.
+            t.Wait();
             t.Dispose();
         }
 

@@ -53,9 +53,10 @@ namespace LorsaRa.Data.WPF
             _passwordBox = UI.WPF.Helper.FindChild(this, "_passwordBox") as PasswordBox;
             if (_passwordBox != null)
             {
-                // Seeds the box before subscribing so this initial fill does not write back
-                // through the hash.
-                _passwordBox.Password = Password;
+                // Seeds the box before subscribing so this initial fill does not write back; a
+                // hashed Password is not the typed text and stays out of the box.
+                if (HashFunction == null)
+                    _passwordBox.Password = Password;
                 _passwordBox.PasswordChanged += OnPasswordBoxPasswordChanged;
             }
         }
