@@ -80,8 +80,7 @@ namespace LorsaRa.Data.WPF
             static DelegateTemplateSelector()
             {
                 XpsTemplate = UI.WPF.Helper.CreateTemplate<XpsDocumentPageViewer>(XpsDocumentPageViewer.SourceProperty, "Uri.Value.OriginalString");
-                var p = CreateUriPredicate("*.xps");
-                Instance.DelegateToTemplate[p] = XpsTemplate;
+                Instance.DelegateToTemplate[CreateUriPredicate("*.xps")] = XpsTemplate;
                 // FallbackValue null keeps the Image empty when the URI path cannot be resolved.
                 ImageTemplate = UI.WPF.Helper.CreateTemplate<Image>(Image.SourceProperty, new Binding("Uri.Value.OriginalString") { FallbackValue = null });
                 ImageTemplate.VisualTree.SetValue(Image.StretchProperty, Stretch.Uniform);
